@@ -1,0 +1,13 @@
+using UnityEngine;
+
+/// <summary>
+/// Start and Update are empty, so attaching this has no effect.
+/// </summary>
+public class SpoungeClass : MonoBehaviour {
+	
+	void Start () {
+	}
+	
+	void Update () {
+	}
+}

@@ -1,0 +1,32 @@
+using UnityEngine;
+
+public class Water9 : MonoBehaviour {
+	// Use this for initialization
+	void Start () {
+		
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+	
+	/// <summary>
+	/// A nonzero waterlock9object blocks both the 0.1 shrink and the load. An unset key counts as
+	/// unlocked.
+	/// </summary>
+	void OnMouseDown(){
+		if(PlayerPrefs.GetInt("waterlock9object") == 0)
+			transform.localScale -= new Vector3(0.1f, 0.1f, 0.1f);
+	}
+	
+	/// <summary>
+	/// Unity calls this even when released off the tile.
+	/// </summary>
+	void OnMouseUp(){
+		if(PlayerPrefs.GetInt("waterlock9object") == 0){
+			transform.localScale += new Vector3(0.1f, 0.1f, 0.1f);
+			Application.LoadLevel("Level_1.9");
+		}
+	}
+}
