@@ -8,7 +8,6 @@ public class musicOn : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		PlayerPrefs.SetInt("music",1);
 	}
 	
 	// Update is called once per frame
