@@ -59,8 +59,10 @@ public static class Program
 				break;
 			case "touch":
 				string[] names = rest.Split(' ', 2);
+				if (names.Length < 2)
+					throw new FormatException();
 				GameObject obj = Find(names[0]);
-				GameObject other = obj != null && names.Length > 1 ? Find(names[1]) : null;
+				GameObject other = obj != null ? Find(names[1]) : null;
 				if (other != null)
 					Host.Touch(obj, other);
 				break;

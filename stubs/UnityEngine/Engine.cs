@@ -105,6 +105,8 @@ namespace UnityEngine
 
 		static void Set(string key, object value)
 		{
+			if (values.TryGetValue(key, out object old) && old.Equals(value))
+				return;
 			values[key] = value;
 			Save();
 		}
