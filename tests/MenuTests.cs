@@ -11,6 +11,15 @@ public class MenuTests : GameTest
 
 	static bool MusicPlays() => GameObject.Find("musicObject").audio.isPlaying;
 
+	static void AssertEverySceneMusic(bool plays)
+	{
+		foreach (string scene in scenesWithMusic)
+		{
+			Load(scene);
+			Assert.True(MusicPlays() == plays, scene);
+		}
+	}
+
 	[Fact]
 	public void FirstLaunchResetsSavedProgressOnce()
 	{
@@ -34,22 +43,14 @@ public class MenuTests : GameTest
 		Tap("musicoff");
 		Assert.True(MusicPlays());
 		Assert.Equal(1, PlayerPrefs.GetInt("music"));
-		foreach (string scene in scenesWithMusic)
-		{
-			Load(scene);
-			Assert.True(MusicPlays(), scene);
-		}
+		AssertEverySceneMusic(true);
 		Load("Main");
 		Assert.Equal(onSlot, At("musicon"));
 
 		Tap("musicon");
 		Assert.False(MusicPlays());
 		Assert.Equal(0, PlayerPrefs.GetInt("music"));
-		foreach (string scene in scenesWithMusic)
-		{
-			Load(scene);
-			Assert.False(MusicPlays(), scene);
-		}
+		AssertEverySceneMusic(false);
 		Assert.Equal(0, PlayerPrefs.GetInt("music"));
 	}
 
