@@ -102,11 +102,14 @@ namespace UnityEngine
 		}
 
 		/// <summary>
-		/// What physics reports when obj and other touch: OnTriggerEnter(other's collider) to obj.
+		/// What physics reports when obj and other touch: OnTriggerEnter(other's collider) to obj;
+		/// nothing when either has no Collider, as physics reports no contact then.
 		/// </summary>
 		public static void Touch(GameObject obj, GameObject other)
 		{
 			LoadPendingLevel();
+			if (obj.collider == null || other.collider == null)
+				return;
 			foreach (MonoBehaviour script in obj.components.OfType<MonoBehaviour>().ToArray())
 				if (Runs(script))
 					Send(script, "OnTriggerEnter", other.collider);
