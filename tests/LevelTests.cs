@@ -42,11 +42,9 @@ public class LevelTests : GameTest
 		// A locked tile neither shrinks nor loads.
 		PlayerPrefs.SetInt("waterlock5object", 1);
 		Load("Water");
-		GameObject tile = GameObject.Find("level 1.5");
-		Host.Tap(tile);
-		Host.Step(Frame);
+		Tap("level 1.5");
 		Assert.Equal("Water", Application.loadedLevelName);
-		Assert.Equal(new Vector3(1, 1, 1), tile.transform.localScale);
+		Assert.Equal(new Vector3(1, 1, 1), GameObject.Find("level 1.5").transform.localScale);
 
 		// Saved stars 1, 2, 3 light one, two, three marks.
 		PlayerPrefs.SetInt("1.1Stars", 1);
