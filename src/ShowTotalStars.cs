@@ -51,6 +51,10 @@ public class ShowTotalStars : MonoBehaviour {
 	void Start () {
 		// GetInt returns 0 when the "totalStars" key does not exist, so a fresh install shows 000.
 		savingStarsFromDatabase = PlayerPrefs.GetInt("totalStars");
+		// Three places: a total past 999 shows 999, not a 9 before its real lower digits.
+		if(savingStarsFromDatabase > 999){
+			savingStarsFromDatabase = 999;
+		}
 		
 		SetActiveFalseUnit();
 		SetActiveFalseTen();
