@@ -21,7 +21,7 @@ public class bonus : MonoBehaviour {
 		width = Screen.width;
 		// Font scales linearly with width: 75 at 640 px, so a 1080 px screen gives 126.5625,
 		// rounded to 127.
-		cacheFontSize = defaultSize*width/(defaultWidth*1f);
+		cacheFontSize = defaultSize*width/defaultWidth;
 		
 		guiText.fontSize = Mathf.RoundToInt(cacheFontSize);
 		guiText.text = "" + bonuses;

@@ -20,7 +20,7 @@ public class score : MonoBehaviour {
 		width = Screen.width;
 		// Font scales linearly with width: 75 at 640 px, so a 320 px screen gives 37.5, which
 		// RoundToInt rounds to the even 38.
-		cacheFontSize = defaultSize*width/(defaultWidth*1f);
+		cacheFontSize = defaultSize*width/defaultWidth;
 		
 		guiText.fontSize = Mathf.RoundToInt(cacheFontSize);
 		guiText.text = "" + scores;
