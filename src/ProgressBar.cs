@@ -6,7 +6,6 @@ using UnityEngine;
 public class ProgressBar : MonoBehaviour {
 	public float progress;
 	public float timeToPlayLevel;
-	private float store;
 	public bool die;
 	// Use this for initialization
 	void Start () {

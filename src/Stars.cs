@@ -17,7 +17,6 @@ public class Stars : MonoBehaviour  {
 	/// </summary>
 	private bool lockk;
 	private int total;
-	private int temp;
 	
 	void Start () 
 	{
