@@ -91,41 +91,41 @@ public class ShowTotalStars : MonoBehaviour {
 	/// <summary>
 	/// Any value not 0 to 8, including negatives, shows 9.
 	/// </summary>
-	void unit(int a){
+	void unit(int digit){
 	    
-	    if(a==0){
+	    if(digit==0){
 		SetActiveFalseUnit();
 		unit0.SetActive(true);
 	    }
-	    else if(a==1){
+	    else if(digit==1){
 		SetActiveFalseUnit();
 		unit1.SetActive(true);
 	    }
-	    else if(a==2){
+	    else if(digit==2){
 		SetActiveFalseUnit();
 		unit2.SetActive(true);
 	    }
-	    else if(a==3){
+	    else if(digit==3){
 		SetActiveFalseUnit();
 		unit3.SetActive(true);
 	    }
-	    else if(a==4){
+	    else if(digit==4){
 		SetActiveFalseUnit();
 		unit4.SetActive(true);
 	    }
-	    else if(a==5){
+	    else if(digit==5){
 		SetActiveFalseUnit();
 		unit5.SetActive(true);
 	    }
-	    else if(a==6){
+	    else if(digit==6){
 		SetActiveFalseUnit();
 		unit6.SetActive(true);
 	    }
-	    else if(a==7){
+	    else if(digit==7){
 		SetActiveFalseUnit();
 		unit7.SetActive(true);
 	    }
-	    else if(a==8){
+	    else if(digit==8){
 		SetActiveFalseUnit();
 		unit8.SetActive(true);
 	    }
@@ -135,40 +135,40 @@ public class ShowTotalStars : MonoBehaviour {
 	    }
 	}
 	
-	void ten(int a){
-	    if(a==0){
+	void ten(int digit){
+	    if(digit==0){
 		SetActiveFalseTen();
 		ten0.SetActive(true);
 	    }
-	    else if(a==1){
+	    else if(digit==1){
 		SetActiveFalseTen();
 		ten1.SetActive(true);
 	    }
-	    else if(a==2){
+	    else if(digit==2){
 		SetActiveFalseTen();
 		ten2.SetActive(true);
 	    }
-	    else if(a==3){
+	    else if(digit==3){
 		SetActiveFalseTen();
 		ten3.SetActive(true);
 	    }
-	    else if(a==4){
+	    else if(digit==4){
 		SetActiveFalseTen();
 		ten4.SetActive(true);
 	    }
-	    else if(a==5){
+	    else if(digit==5){
 		SetActiveFalseTen();
 		ten5.SetActive(true);
 	    }
-	    else if(a==6){
+	    else if(digit==6){
 		SetActiveFalseTen();
 		ten6.SetActive(true);
 	    }
-	    else if(a==7){
+	    else if(digit==7){
 		SetActiveFalseTen();
 		ten7.SetActive(true);
 	    }
-	    else if(a==8){
+	    else if(digit==8){
 		SetActiveFalseTen();
 		ten8.SetActive(true);
 	    }
@@ -178,40 +178,40 @@ public class ShowTotalStars : MonoBehaviour {
 	    }
 	}
 	
-	void hundred(int a){
-	    if(a==0){
+	void hundred(int digit){
+	    if(digit==0){
 		SetActiveFalseHundred();
 		hundred0.SetActive(true);
 	    }
-	    else if(a==1){
+	    else if(digit==1){
 		SetActiveFalseHundred();
 		hundred1.SetActive(true);
 	    }
-	    else if(a==2){
+	    else if(digit==2){
 		SetActiveFalseHundred();
 		hundred2.SetActive(true);
 	    }
-	    else if(a==3){
+	    else if(digit==3){
 		SetActiveFalseHundred();
 		hundred3.SetActive(true);
 	    }
-	    else if(a==4){
+	    else if(digit==4){
 		SetActiveFalseHundred();
 		hundred4.SetActive(true);
 	    }
-	    else if(a==5){
+	    else if(digit==5){
 		SetActiveFalseHundred();
 		hundred5.SetActive(true);
 	    }
-	    else if(a==6){
+	    else if(digit==6){
 		SetActiveFalseHundred();
 		hundred6.SetActive(true);
 	    }
-	    else if(a==7){
+	    else if(digit==7){
 		SetActiveFalseHundred();
 		hundred7.SetActive(true);
 	    }
-	    else if(a==8){
+	    else if(digit==8){
 		SetActiveFalseHundred();
 		hundred8.SetActive(true);
 	    }
